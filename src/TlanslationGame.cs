@@ -30,7 +30,7 @@ public class TlanslationGame : MonoBehaviour // Легендарный Speedrun 
             // table needs at least 88 + ListMode.Count rows.
             for (int i = 0; i < createMyHero.ListMode.Count; i++) // Leghendary Speedrun  //  [ CreateMyHero.cs ]  Массив в  GUIMyMyHero
             {
-                createMyHero.ListMode[i].Name = Translate("", 88 + i);    // Leghendary Speedrun  //  Текст name [Body,Tail,Head ...] 
+                createMyHero.ListMode[i].Name = T("", 88 + i);    // Leghendary Speedrun  //  Текст name [Body,Tail,Head ...] 
             }
             enabled = false;
         }
@@ -54,7 +54,7 @@ public class TlanslationGame : MonoBehaviour // Легендарный Speedrun 
     /// Static so other scripts can translate one row without an instance; it looks up the Languages
     /// object on every call.
     /// </summary>
-    public static string Translate(string text, int id)     // Leghendary Speedrun  //  Данную функцию будет очень удобно использовать в момен такого как например сложение двух переменных где в строчке целостности одна іли обе переменные так назв, надо "Открыть текст"
+    public static string T(string text, int id)     // Leghendary Speedrun  //  Данную функцию будет очень удобно использовать в момен такого как например сложение двух переменных где в строчке целостности одна іли обе переменные так назв, надо "Открыть текст"
     {
         int setLanguage = PlayerPrefs.GetInt("Language"); // <----- Язык
         Languages languages = GameObject.Find("Languages").GetComponent<Languages>();//   Прикрепление игрового сценария из GameObject

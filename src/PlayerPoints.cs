@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PlayerPoints : MonoBehaviour
+{
+	public int		point;
+}

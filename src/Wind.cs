@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Wind : MonoBehaviour
+{
+	public float	WindInGame;
+}
