@@ -137,8 +137,7 @@ public static class Commands
 		{
 			object child = Step(obj, type, step);
 			Set(child, child.GetType(), steps.Skip(1).ToArray(), text);
-			if (!child.GetType().IsValueType) return;
-			Assign(obj, type, step, _ => child);
+			if (child.GetType().IsValueType) Assign(obj, type, step, _ => child);
 			return;
 		}
 		Assign(obj, type, step, t => Convert(text, t));
@@ -153,7 +152,7 @@ public static class Commands
 			list[int.Parse(step.Trim('[', ']'))] = value(itemType);
 		}
 		else if (Member(type, step) is FieldInfo f) f.SetValue(obj, value(f.FieldType));
-		else ((PropertyInfo)Member(type, step)).SetValue(obj, value(((PropertyInfo)Member(type, step)).PropertyType));
+		else if (Member(type, step) is PropertyInfo p) p.SetValue(obj, value(p.PropertyType));
 	}
 
 	static object Convert(string text, Type type)
