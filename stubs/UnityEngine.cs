@@ -122,8 +122,6 @@ namespace UnityEngine
 		public bool activeSelf { get; internal set; } = true;
 		public Transform transform { get; private set; }
 
-		public GameObject() : this("New Game Object") { }
-
 		/// <summary>A RectTransform among the components takes the place of the Transform, as in Unity.</summary>
 		public GameObject(string name, params Type[] components)
 		{
@@ -351,8 +349,6 @@ namespace UnityEngine
 		public static int GetInt(string key) { return Get(key, 0); }
 		public static float GetFloat(string key) { return Get(key, 0f); }
 		public static string GetString(string key) { return Get(key, string.Empty); }
-		public static bool HasKey(string key) { return values.ContainsKey(key); }
-		public static void DeleteAll() { values.Clear(); dirty = true; }
 	}
 
 	public static class Resources
