@@ -73,7 +73,6 @@ namespace UnityEngine
 				if (Levels.TryGetValue(level, out Action build)) build();
 			}
 			Input.Pressed.Clear();
-			PlayerPrefs.Save();
 		}
 	}
 
@@ -312,16 +311,15 @@ namespace UnityEngine
 		public static bool GetKeyDown(KeyCode key) { return Pressed.Contains(key); }
 	}
 
-	/// <summary>Kept in a text file, one "key|type|value" a line, written at the end of each frame that changed it.</summary>
+	/// <summary>Kept in a text file, one "key|type|value" a line, written by Save (the host calls it when the run ends).</summary>
 	public static class PlayerPrefs
 	{
 		static readonly Dictionary<string, object> values = new Dictionary<string, object>();
 		static string file;
-		static bool dirty;
 
 		internal static void Open(string path)
 		{
-			values.Clear(); file = path; dirty = false;
+			values.Clear(); file = path;
 			if (path == null || !File.Exists(path)) return;
 			foreach (string line in File.ReadAllLines(path))
 			{
@@ -334,13 +332,12 @@ namespace UnityEngine
 
 		public static void Save()
 		{
-			if (!dirty || file == null) return;
+			if (file == null) return;
 			File.WriteAllLines(file, values.Select(kv => kv.Key + "|" + (kv.Value is int ? "int" : kv.Value is float ? "float" : "string") + "|"
 				+ Convert.ToString(kv.Value, CultureInfo.InvariantCulture)));
-			dirty = false;
 		}
 
-		static void Set(string key, object value) { values[key] = value; dirty = true; }
+		static void Set(string key, object value) { values[key] = value; }
 		static T Get<T>(string key, T defaultValue) { return values.TryGetValue(key, out object v) && v is T t ? t : defaultValue; }
 
 		public static void SetInt(string key, int value) { Set(key, value); }
