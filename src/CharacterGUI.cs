@@ -83,10 +83,6 @@ public class CharacterGUI : MonoBehaviour
 
 			CreateMyHero.TextMode.text = CreateMyHero.ListMode[CreateMyHero.IDMode].Name;//Set Name mode
 
-			if(CreateMyHero.ImageColor.color!= CreateMyHero.ListMode[CreateMyHero.IDMode].Colors[CreateMyHero.ListMode[CreateMyHero.IDMode].IDSelect].color){//Set color
-				CreateMyHero.ImageColor.color = CreateMyHero.ListMode[CreateMyHero.IDMode].Colors[CreateMyHero.ListMode[CreateMyHero.IDMode].IDSelect].color;
-			}
-
 			// Throws away unsaved colour browsing, restoring each mode to its chosen colour.
 			// MyCharacterArt must not hold more entries than ListMode.
 			for(int i = 0;i<CreateMyHero.MyCharacterArt.Count;i++){//Reset for Art
@@ -95,6 +91,9 @@ public class CharacterGUI : MonoBehaviour
 				for(int j = 0;j<CreateMyHero.ListMode[i].ModeGraphic.Count;j++){
 					CreateMyHero.ListMode[i].ModeGraphic[j].color = CreateMyHero.ListMode[i].Colors[CreateMyHero.ListMode[i].IDSelect].color;
 				}
+			}
+			if(CreateMyHero.ImageColor.color!= CreateMyHero.ListMode[CreateMyHero.IDMode].Colors[CreateMyHero.ListMode[CreateMyHero.IDMode].IDSelect].color){//Set color
+				CreateMyHero.ImageColor.color = CreateMyHero.ListMode[CreateMyHero.IDMode].Colors[CreateMyHero.ListMode[CreateMyHero.IDMode].IDSelect].color;
 			}
 
 			TransformY = GUIR[1].localPosition.y;

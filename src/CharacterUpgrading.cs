@@ -74,7 +74,7 @@ public class CharacterUpgrading : MonoBehaviour
 	{
 		// The ExtraLife flag is always set on purchase, but health goes up only when it is below
 		// 2.
-		if(statisticsManager.health<3 && statisticsManager.money>=5000){
+		if(statisticsManager.money>=5000){
 			PlayerPrefs.SetInt("Money",PlayerPrefs.GetInt("Money")-5000);
 			PlayerPrefs.SetInt("ExtraLife",1);
 			if(statisticsManager.health<2)

@@ -124,6 +124,16 @@ public class GameSceneTests
 		Assert.Equal(1, hero.MyCharacterArt[0]);
 		Assert.True(hero.ListMode[0].Colors[1].BUY);
 		Assert.Equal(hero.ListMode[0].Colors[1].color, hero.PlayerMode[0].ModeGraphic[0].color);
+		Frames(400);
+		Do("CharacterGUI.OpenButton()");
+		Frames(60);
+		Do("CreateMyHero.ButtonModeColorNext()");
+		Do("key Escape");
+		Frames(60);
+		Do("CharacterGUI.OpenButton()");
+		Frames(60);
+		Assert.Equal(1, hero.ListMode[0].IDSelect);
+		Assert.Equal(hero.ListMode[0].Colors[1].color, hero.ImageColor.color);
 
 		PlayerPrefs.SetInt("NoLoad", 1);
 		EngineHost.LoadLevel(2);
@@ -161,6 +171,16 @@ public class GameSceneTests
 		Assert.Equal(2, Find<StatisticsManager>().health);
 		Assert.Equal("BRAK FUNDUSZY\n(200$)", upgrading.TextButtonOff.text);
 		Assert.True(upgrading.ButtonOff.activeSelf && !upgrading.ButtonOn.activeSelf);
+		PlayerPrefs.SetInt("Money", 5200);
+		PlayerPrefs.SetInt("ExtraLife", 0);
+		Frames(1);
+		Do("CharacterUpgrading.ButtonBuy()");
+		Frames(1);
+		Assert.True(upgrading.ButtonOnNext.activeSelf);
+		Do("CharacterUpgrading.ButtonBuyNext()");
+		Assert.Equal(0, PlayerPrefs.GetInt("Money"));
+		Assert.Equal(1, PlayerPrefs.GetInt("ExtraLife"));
+		Assert.Equal(3, Find<StatisticsManager>().health);
 	}
 
 	[Fact]
