@@ -10,10 +10,7 @@ public class Languages : MonoBehaviour
 		// Resources/Tlanslation.txt: one row a line, English then Polish, split by a tab.
 		string[] lines = Resources.Load<TextAsset>("Tlanslation").text.Replace("\r", string.Empty).Split('\n');
 		for(int i = 0;i<lines.Length;i++){
-			List<string> line = new List<string>(lines[i].Split('\t'));
-			while(line.Count<2)
-				line.Add(string.Empty);
-			Tlanslation.Add(new TlanslationStyle{IDLine = i, TlanslationLine = line});
+			Tlanslation.Add(new TlanslationStyle{IDLine = i, TlanslationLine = new List<string>(lines[i].Split('\t'))});
 		}
 	}
 }
