@@ -74,7 +74,7 @@ public class AudioControl : MonoBehaviour
         }
         else
         {
-            if (!audioSource.isPlaying)
+            if (audioSource.isPlaying)
             {
                 audioSource.Pause();
                 pause = true;

@@ -79,7 +79,7 @@ public class Cloud : MonoBehaviour {
            }
 
            // The y offset spans the whole screen height around the player.
-           GameObject cloud = (GameObject.Instantiate(cloudParametr[num].GO, new Vector3(positionCloudX, PlayerTransform.position.y + Random.Range(EdgeScreenY.y, EdgeScreenY.x), 0), new Quaternion(0, 0, 0, 0))) as GameObject;
+           GameObject cloud = (GameObject.Instantiate(cloudParametr[num].GO, new Vector3(positionCloudX, PlayerTransform.position.y + Random.Range(EdgeScreenY.y, EdgeScreenY.x), 0), Quaternion.identity)) as GameObject;
 
             float Scale = Random.Range(cloudParametr[num].MinScale, cloudParametr[num].MaxScale);
 
@@ -88,8 +88,6 @@ public class Cloud : MonoBehaviour {
             // Requires an object tagged "Cloud" in the scene.
             cloud.transform.parent = GameObject.FindWithTag("Cloud").transform;
 
-            // Levels 4 and 5 set no new delay, so the timer stays at or below zero and a cloud
-            // spawns every frame.
             if (levelController.IdLevel == 1)
             {
                 TimeNextCloud = Random.Range(1f, 3f);
@@ -98,7 +96,7 @@ public class Cloud : MonoBehaviour {
             {
                 TimeNextCloud = Random.Range(1, 2.5f);
             }
-            else if (levelController.IdLevel == 3)
+            else if (levelController.IdLevel == 3 || levelController.IdLevel == 4 || levelController.IdLevel == 5)
             {
                 TimeNextCloud = Random.Range(0.6f, 2);
             }

@@ -72,7 +72,7 @@ public class CloudMovement : MonoBehaviour {
         {
             size = 8;
         }
-        else if (levelController.IdLevel == 3)
+        else if (levelController.IdLevel == 3 || levelController.IdLevel == 4 || levelController.IdLevel == 5)
         {
             size = 8;
         }

@@ -381,6 +381,10 @@ public class GameSceneTests
 		Assert.True(x > cloud.EdgeScreenX.y - 1);
 		Frames(30);
 		Assert.True(newest.transform.position.x < x);
+		GameObject[] before = EngineHost.Objects.ToArray();
+		Find<LevelController>().IdLevel = 4;
+		Frames(600);
+		Assert.InRange(EngineHost.Objects.Except(before).Count(g => g.GetComponent<CloudMovement>() != null), 4, 17);
 		Find<LevelController>().IdLevel = 0;
 		Frames(3000);
 		Assert.Equal("0", Do("count CloudMovement"));
