@@ -51,8 +51,8 @@ public class FrontInterface : MonoBehaviour {
 		
 	void Update () 
     {
-        if (StartRunGame == true) { StartGame(); }
-        if (animOn != false) { AnimOn(); }
+        if (StartRunGame) { StartGame(); }
+        if (animOn) { AnimOn(); }
     }
 
     public void PlayButton()
@@ -72,29 +72,19 @@ public class FrontInterface : MonoBehaviour {
         if (AnimOn_Etap == 0)
         {
             scaleGUI = 0.01f;
-            int ID = 0;
 
-            ID = 0;
-            GUITra[ID].localPosition = new Vector3(0, 0, 0);
-            ID = 1;
-            GUITra[ID].localPosition = new Vector3(0, 0, 0);
-            ID = 2;
-            GUITra[ID].localPosition = new Vector3(0, 0, 0);
-            ID = 3;
-            GUITra[ID].localPosition = new Vector3(0, 0, 0);
-            ID = 4;
-            GUITra[ID].localPosition = new Vector3(0, 0, 0);
+            GUITra[0].localPosition = Vector3.zero;
+            GUITra[1].localPosition = Vector3.zero;
+            GUITra[2].localPosition = Vector3.zero;
+            GUITra[3].localPosition = Vector3.zero;
+            GUITra[4].localPosition = Vector3.zero;
 
-            ID = 1;
             // Alphas start at 0, -1, -2 and -3, so with the +4 per second fade in step 4 the icons
             // appear one after another, each a quarter second apart.
-            GUIG[ID].color = new Color(1, 1, 1, -0f);
-            ID = 2;
-            GUIG[ID].color = new Color(1, 1, 1, -1f);
-            ID = 3;
-            GUIG[ID].color = new Color(GUIG[3].color.r, GUIG[3].color.g, GUIG[3].color.b, -2f);
-            ID = 4;
-            GUIG[ID].color = new Color(GUIG[4].color.r, GUIG[4].color.g, GUIG[4].color.b, -3f);
+            GUIG[1].color = new Color(1, 1, 1, 0);
+            GUIG[2].color = new Color(1, 1, 1, -1f);
+            GUIG[3].color = new Color(GUIG[3].color.r, GUIG[3].color.g, GUIG[3].color.b, -2f);
+            GUIG[4].color = new Color(GUIG[4].color.r, GUIG[4].color.g, GUIG[4].color.b, -3f);
 
             AnimOn_Etap = 1;
         }
@@ -103,10 +93,9 @@ public class FrontInterface : MonoBehaviour {
             GUIG[0].color += new Color(0, 0, 0, 6f * Time.deltaTime);
             // Growth proportional to the current size: at 60 fps each frame multiplies scale by
             // 1.3, so from 0.01 it passes 1.1 in about 18 frames.
-            scaleGUI += scaleGUI * (16f + 2f) * Time.deltaTime;
+            scaleGUI += scaleGUI * 18f * Time.deltaTime;
 
-            int ID = 0;
-            GUITra[ID].localScale = new Vector3(scaleGUI, scaleGUI,1);
+            GUITra[0].localScale = new Vector3(scaleGUI, scaleGUI,1);
 
             // Both the overshoot to 1.1 and full alpha are needed before shrinking back.
             if (scaleGUI >= 1.1f)
@@ -114,8 +103,7 @@ public class FrontInterface : MonoBehaviour {
                 if (GUIG[0].color.a >= 1)
                 {
                     GUIG[0].color = new Color(1, 1, 1, 1);
-                    ID = 0;
-                    GUITra[ID].localScale = new Vector3(scaleGUI, scaleGUI, 1);
+                    GUITra[0].localScale = new Vector3(scaleGUI, scaleGUI, 1);
                     AnimOn_Etap = 2;
                 }
             }
@@ -125,14 +113,12 @@ public class FrontInterface : MonoBehaviour {
             // Shrinks by 1.8 of its size per second until it reaches 1, then clamps there.
             scaleGUI -= scaleGUI * 1.8f * Time.deltaTime;
 
-            int ID = 0;
-            GUITra[ID].localScale = new Vector3(scaleGUI, scaleGUI, 1);
+            GUITra[0].localScale = new Vector3(scaleGUI, scaleGUI, 1);
 
             if (scaleGUI <= 1)
             {
                 scaleGUI = 1;
-                ID = 0;
-                GUITra[ID].localScale = new Vector3(scaleGUI, scaleGUI, 1);
+                GUITra[0].localScale = new Vector3(scaleGUI, scaleGUI, 1);
                 AnimOn_Etap = 3;
             }
         }
@@ -178,16 +164,12 @@ public class FrontInterface : MonoBehaviour {
                 TransformIcon4 -= new Vector2(0, TransformIcon4.y * 6f * Time.deltaTime);
             }
 
-            int ID = 1;
             // Drawn position is original minus remaining offset: offset equal to the original
             // gives zero, offset zero gives the original.
-            GUITra[ID].localPosition = new Vector3(TransformOryginlIcon1.x - TransformIcon1.x, TransformOryginlIcon1.y - TransformIcon1.y, 0);
-            ID = 2;
-            GUITra[ID].localPosition = new Vector3(TransformOryginlIcon2.x - TransformIcon2.x, TransformOryginlIcon2.y - TransformIcon2.y, 0);
-            ID = 3;
-            GUITra[ID].localPosition = new Vector3(TransformOryginlIcon3.x - TransformIcon3.x, TransformOryginlIcon3.y - TransformIcon3.y, 0);
-            ID = 4;
-            GUITra[ID].localPosition = new Vector3(TransformOryginlIcon4.x - TransformIcon4.x, TransformOryginlIcon4.y - TransformIcon4.y, 0);
+            GUITra[1].localPosition = new Vector3(TransformOryginlIcon1.x - TransformIcon1.x, TransformOryginlIcon1.y - TransformIcon1.y, 0);
+            GUITra[2].localPosition = new Vector3(TransformOryginlIcon2.x - TransformIcon2.x, TransformOryginlIcon2.y - TransformIcon2.y, 0);
+            GUITra[3].localPosition = new Vector3(TransformOryginlIcon3.x - TransformIcon3.x, TransformOryginlIcon3.y - TransformIcon3.y, 0);
+            GUITra[4].localPosition = new Vector3(TransformOryginlIcon4.x - TransformIcon4.x, TransformOryginlIcon4.y - TransformIcon4.y, 0);
 
             // Only the last icon is tested because it starts moving last; once it is within one
             // unit all icons are snapped to their final values.
@@ -224,7 +206,6 @@ public class FrontInterface : MonoBehaviour {
 
     void StartGame()
     {
-        int ID = 0;
         if (etap == 0)
         {
             PlayerPrefs.SetFloat("TimeScale", 0.1f);
@@ -263,16 +244,11 @@ public class FrontInterface : MonoBehaviour {
                     {
                         GUITP.color = new Color(GUITP.color.r, GUITP.color.g, GUITP.color.b, 1);
                         GUIGP.color = new Color(GUIGP.color.r, GUIGP.color.g, GUIGP.color.b, 0.196f);
-                        ID = 0;
-                        GUIG[ID].color = new Color(GUIG[ID].color.r, GUIG[ID].color.g, GUIG[ID].color.b, 0);
-                        ID = 1;
-                        GUIG[ID].color = new Color(GUIG[ID].color.r, GUIG[ID].color.g, GUIG[ID].color.b, 0);
-                        ID = 2;
-                        GUIG[ID].color = new Color(GUIG[ID].color.r, GUIG[ID].color.g, GUIG[ID].color.b, 0);
-                        ID = 3;
-                        GUIG[ID].color = new Color(GUIG[ID].color.r, GUIG[ID].color.g, GUIG[ID].color.b, 0);
-                        ID = 4;
-                        GUIG[ID].color = new Color(GUIG[ID].color.r, GUIG[ID].color.g, GUIG[ID].color.b, 0);
+                        GUIG[0].color = new Color(GUIG[0].color.r, GUIG[0].color.g, GUIG[0].color.b, 0);
+                        GUIG[1].color = new Color(GUIG[1].color.r, GUIG[1].color.g, GUIG[1].color.b, 0);
+                        GUIG[2].color = new Color(GUIG[2].color.r, GUIG[2].color.g, GUIG[2].color.b, 0);
+                        GUIG[3].color = new Color(GUIG[3].color.r, GUIG[3].color.g, GUIG[3].color.b, 0);
+                        GUIG[4].color = new Color(GUIG[4].color.r, GUIG[4].color.g, GUIG[4].color.b, 0);
                         // Clearing the flag stops StartGame; etap stays at 1.
                         StartRunGame = false;
                     }
