@@ -32,9 +32,9 @@ public class AnimDeathPlayer : MonoBehaviour
 	{
 		// All three rectangles cover the full screen; the group and both overlay boxes are drawn
 		// at that size.
-		GUIR[0] = new Rect(0.0f,0.0f,(int)Screen.width,(int)Screen.height);
-		GUIR[1] = new Rect(0.0f,0.0f,(int)Screen.width,(int)Screen.height);
-		GUIR[2] = new Rect(0.0f,0.0f,(int)Screen.width,(int)Screen.height);
+		GUIR[0] = new Rect(0.0f,0.0f,Screen.width,Screen.height);
+		GUIR[1] = new Rect(0.0f,0.0f,Screen.width,Screen.height);
+		GUIR[2] = new Rect(0.0f,0.0f,Screen.width,Screen.height);
 		rot		= 90.0f;
 		time	= 0.5f;
 		scale	= 1.0f;
