@@ -29,7 +29,7 @@ public class CloudMovement : MonoBehaviour {
 
     void Update()
     {
-        GenerateCloud();
+        DestroyOffScreen();
         MovementCloud();
     }
 
@@ -54,10 +54,8 @@ public class CloudMovement : MonoBehaviour {
         }
     }
 
-    void GenerateCloud()
+    void DestroyOffScreen()
     {
-        Camera camera = GameObject.Find("Player Global").transform.Find("Main Camera").GetComponent<Camera>();
-
         sizeX = (EdgeScreenX.y - EdgeScreenX.x) / 2f;
 
         float size = 0;
