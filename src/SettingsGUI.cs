@@ -145,9 +145,7 @@ public class SettingsGUI : MonoBehaviour
 
 	void InputMoveing()
 	{
-		Vector2 Mouth;
-		
-		Mouth = new Vector2(UnityEngine.Input.mousePosition.x / GUIR[0].localScale.x, Screen.height - UnityEngine.Input.mousePosition.y);
+		Vector2 Mouse = new Vector2(UnityEngine.Input.mousePosition.x / GUIR[0].localScale.x, Screen.height - UnityEngine.Input.mousePosition.y);
 
 		if (PED.PointerDrag == mask || PED.PointerDrag == scroll)
 		{
@@ -155,12 +153,12 @@ public class SettingsGUI : MonoBehaviour
 			// when the drag ends.
 			if (InputDownMousePosition == Vector2.zero)
 			{
-				InputDownMousePosition = new Vector2(UnityEngine.Input.mousePosition.x / GUIR[0].localScale.x, Screen.height - UnityEngine.Input.mousePosition.y);
+				InputDownMousePosition = Mouse;
 			}
 
 			if (XMove == false && YMove == false)
 			{
-				MovementMousePosition = new Vector2(Mouth.x - InputDownMousePosition.x, Mouth.y - InputDownMousePosition.y);
+				MovementMousePosition = new Vector2(Mouse.x - InputDownMousePosition.x, Mouse.y - InputDownMousePosition.y);
 			
 				// A horizontal move of 5 or more locks the gesture into a page swipe and disables
 				// vertical scrolling until release.
@@ -234,11 +232,11 @@ public class SettingsGUI : MonoBehaviour
 				// rather than a jump from the old point.
 				if (InputMousePosition == Vector2.zero)
 				{
-					InputMousePosition = Mouth;
+					InputMousePosition = Mouse;
 				}
 
-				TransformToX += InputMousePosition.x - Mouth.x;
-				InputMousePosition = Mouth;
+				TransformToX += InputMousePosition.x - Mouse.x;
+				InputMousePosition = Mouse;
 
 				// Drag target is clamped to -70..700, allowing overscroll past the first (0) and
 				// last (630) page.
@@ -251,11 +249,11 @@ public class SettingsGUI : MonoBehaviour
 			// Snapping rule: releasing more than 120 units past the current page's rest point (315
 			// per page) moves one page that way. Example: on page 1 (rest 315), a drag to 440 goes
 			// to page 2, one to 430 stays.
-			if (TransformToX > InMenuId * 315 + 1 * 30 * 4)
+			if (TransformToX > InMenuId * 315 + 120)
 			{
 				InMenuId++;
 			}
-			else if (TransformToX < InMenuId * 315 - 1 * 30 * 4)
+			else if (TransformToX < InMenuId * 315 - 120)
 			{
 				InMenuId--;
 			}
@@ -287,7 +285,7 @@ public class SettingsGUI : MonoBehaviour
 		GUITra[0].localPosition = new Vector3(TransformX * -1, GUITra[0].localPosition.y, GUITra[0].localPosition.z);
 		// Maps the page offset 0..630 onto the indicator's range -70..70, so page 1 (315) centres
 		// the bar at 0.
-		GUITra[1].localPosition = new Vector3(TransformX * (70 * 2) / 630 - 70, GUITra[1].localPosition.y, GUITra[1].localPosition.z);
+		GUITra[1].localPosition = new Vector3(TransformX * 140 / 630 - 70, GUITra[1].localPosition.y, GUITra[1].localPosition.z);
 	}
 
 
