@@ -35,7 +35,7 @@ public class CharacterGUI : MonoBehaviour
 	private float 				StaticTransformY;
 	private int 				etap_AnimWindowOff = 0;
 	
-	public Vector2				InputMousePosition = new Vector2(0.0f,0.0f);
+	public Vector2				InputMousePosition = Vector2.zero;
 	public bool					Input = false;
 
 	void Start ()
