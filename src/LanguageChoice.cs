@@ -26,8 +26,6 @@ public class LanguageChoice : MonoBehaviour {
 	//  переменные для внутреннего использования в анимации
 	//
 	public int etap_AnimWindowOn;
-	private Rect WindowPositionStart;
-	private Rect WindowPositionDown;
 	private float TransformY;
 	private float StaticTransformY;
 	private int etap_AnimWindowOff;
